@@ -13,7 +13,7 @@ mono "$exe" m/car.p3d
 cmp car_p3dm.p3d want
 mono "$exe" m/car.p3d out.p3d
 cmp out.p3d want
-cd m
+rm car_p3dm.p3d
 HOME=$PWD timeout 60 xvfb-run -a bash -c 'mono "$0" & w=$(xdotool search --sync --name "^Open$" | head -1)
-xdotool type --window $w car.p3d; xdotool key --window $w Return; wait' "$exe"
-cmp car_p3dm.p3d ../want
+xdotool type --window $w m/car.p3d; xdotool key --window $w Return; wait' "$exe"
+cmp car_p3dm.p3d want

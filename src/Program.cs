@@ -18,9 +18,8 @@ namespace P3DDebinarizer
                 opd.Filter = "ArmA(2) P3d (ODOL)|*.p3d";
                 if (opd.ShowDialog() == DialogResult.OK)
                 {
-                    // SafeFileName holds only the file name without its folder, so the input is
-                    // opened relative to the working folder.
-                    ODOL odol = new ODOL(opd.SafeFileName);
+                    // The input is opened by its full path; the output goes to the working folder.
+                    ODOL odol = new ODOL(opd.FileName);
                     MLOD mlod = new MLOD(odol);
                     mlod.writeToFile(System.IO.Path.GetFileNameWithoutExtension(opd.SafeFileName) + "_p3dm.p3d");
                 }
